@@ -1,11 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.RadChart;
 using Telerik.Charting;
 using Telerik.Charting.Styles;
 using System.Collections.Generic;
-using OBIDISC4NET;
 
 namespace CPRcardViewer
 {

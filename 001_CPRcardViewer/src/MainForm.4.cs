@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Telerik.WinControls.Data;
-using Obid.RfidDiscovery4Net;
-using Obid.RfidDiscovery4Net.Exceptions;
 using Telerik.WinControls.UI;
 using nanostorage;
 using Telerik.WinControls;

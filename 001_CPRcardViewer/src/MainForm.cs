@@ -1,13 +1,9 @@
 using System;
-using Obi;
 using nanostorage;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Styles;
 using Telerik.Charting;
-using Telerik.WinControls.Themes;
 
 using System.Linq;
 

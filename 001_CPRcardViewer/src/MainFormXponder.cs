@@ -343,11 +343,11 @@ namespace CPRcardViewer
 
 
             // Each sub-section takes its bytes from the combined buffer, starting at its own
-            // address relative to the section base.
+            // address relative to the section base, 4 bytes per RF word.
             foreach (nanostorage.IDTSection s in sections)
             {
                 byte[] tempS = s.getRawData();
-                Array.Copy(buffer, s.rfAddr() - secBase.rfAddr(), tempS, 0, s.numOfRfWords() * 4);
+                Array.Copy(buffer, (s.rfAddr() - secBase.rfAddr()) * 4, tempS, 0, s.numOfRfWords() * 4);
                 s.setRawData(tempS);
                 IDictionary<string, string> prop = s.getProperties();
                 foreach (KeyValuePair<string, string> p in prop)

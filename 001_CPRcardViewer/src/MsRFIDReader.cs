@@ -1,4 +1,3 @@
-using Obid.RfidDiscovery4Net;
 using System.Windows.Forms;
 namespace CPRcardViewer
 {

@@ -76,7 +76,7 @@ namespace nanostorage
             {
                 // The buffer is not passed to this object and init is not called. Individual
                 // episode entries are built through createMultiSection instead.
-                eps_frmt = new DTSEpisodesSection(0u, 0u);
+                eps_frmt = new DTSEpisodesSection(64u, 160u);
                 rtn = eps_frmt;
             }
             else if ("FwUpdateSection" == sec)

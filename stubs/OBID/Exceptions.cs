@@ -1,0 +1,21 @@
+// Stand-in for the FEIG OBID reader library (no registry serves it, and the reader is a device).
+using System;
+
+namespace OBID
+{
+    public class FedmException : Exception
+    {
+        public FedmException(string message) : base(message) { }
+    }
+
+    /// <summary>Thrown when the USB port to the reader cannot be used.</summary>
+    public class FePortDriverException : Exception
+    {
+        public FePortDriverException(string message) : base(message) { }
+    }
+
+    public class FeReaderDriverException : Exception
+    {
+        public FeReaderDriverException(string message) : base(message) { }
+    }
+}
