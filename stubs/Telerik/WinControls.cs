@@ -54,12 +54,13 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
     }
 
-    /// <summary>A label that sizes itself to its text.</summary>
+    /// <summary>A transparent label that sizes itself to its text.</summary>
     public class RadLabel : Label, ISupportInitialize
     {
         public RadLabel()
         {
             AutoSize = true;
+            BackColor = Color.Transparent;
         }
 
         public ContentAlignment TextAlignment

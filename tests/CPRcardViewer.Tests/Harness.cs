@@ -74,25 +74,28 @@ namespace CPRcardViewer.Tests
         public static void Stop(MainForm form, string readerFolder)
         {
             TakeCardsAway(readerFolder);
-            Pump(() => false, 300);
+            Wait(300);
             form.Close();
             form.Dispose();
         }
 
-        /// <summary>Runs the message loop until done() holds, or fails after the timeout.</summary>
-        public static void Pump(Func<bool> done, int timeoutMs = 15000)
+        /// <summary>Runs the message loop until done() holds; fails after the timeout.</summary>
+        public static void Until(Func<bool> done, int timeoutMs = 15000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (!done())
+            while (!done() && DateTime.Now < end)
             {
-                if (DateTime.Now > end)
-                {
-                    Assert.True(timeoutMs <= 300, "timed out waiting");
-                    return;
-                }
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+            Assert.True(done(), "timed out waiting");
+        }
+
+        /// <summary>Runs the message loop for a while, as a user waits.</summary>
+        public static void Wait(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            Until(() => DateTime.Now >= end, ms + 1000);
         }
 
         public static T Get<T>(object owner, string field)

@@ -32,7 +32,7 @@ namespace CPRcardViewer.Tests
         {
             Harness.PlaceCard(folder, Harness.Uid, Harness.Card(lastEpisode));
             MainForm form = Harness.Start(folder);
-            Harness.Pump(() => Harness.Text(form, "m_card1") != "");
+            Harness.Until(() => Harness.Text(form, "m_card1") != "");
             return form;
         }
 
@@ -57,7 +57,7 @@ namespace CPRcardViewer.Tests
         {
             MainForm form = Harness.Start(null);
             Form box = null;
-            Harness.Pump(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
+            Harness.Until(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
 
             string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
             Assert.StartsWith("No RFID Reader found", text);
@@ -101,7 +101,7 @@ namespace CPRcardViewer.Tests
         {
             string folder = Harness.NewReaderFolder();
             MainForm form = StartWithCard(folder, 0xFF);
-            Harness.Pump(() => false, 300);
+            Harness.Wait(300);
 
             Assert.Equal("5544332211", Harness.Text(form, "m_card1"));
             Assert.All(Fields.Skip(2), f => Assert.Equal("", Harness.Text(form, f)));
@@ -120,7 +120,7 @@ namespace CPRcardViewer.Tests
             byte[] second = Harness.Card(31);
             BitConverter.GetBytes((ushort)1000).CopyTo(second, 219 * 4 + 6);
             Harness.PlaceCard(folder, "E0022C66778899AA", second);
-            Harness.Pump(() => Harness.Text(form, "m_card1") == "AA99887766");
+            Harness.Until(() => Harness.Text(form, "m_card1") == "AA99887766");
 
             Assert.Equal("1000 comps", Harness.Text(form, "m_epComps"));
             Harness.Stop(form, folder);
@@ -198,7 +198,7 @@ namespace CPRcardViewer.Tests
             MainForm form = StartWithCard(folder);
 
             Harness.Get<Button>(form, "radButton1").PerformClick();
-            Harness.Pump(() => Directory.GetFiles(pdfFolder, "*.pdf").Length > before, 60000);
+            Harness.Until(() => Directory.GetFiles(pdfFolder, "*.pdf").Length > before, 60000);
             Harness.Stop(form, folder);
         }
 
@@ -209,7 +209,7 @@ namespace CPRcardViewer.Tests
             MainForm form = StartWithCard(folder);
             UsbReader reader = Harness.Get<UsbReader>(form, "reader");
             Harness.TakeCardsAway(folder);
-            Harness.Pump(() => false, 300);
+            Harness.Wait(300);
 
             Harness.Get<Button>(form, "btnQuit").PerformClick();
 
