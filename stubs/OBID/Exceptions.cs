@@ -5,7 +5,6 @@ namespace OBID
 {
     public class FedmException : Exception
     {
-        public FedmException(string message) : base(message) { }
     }
 
     /// <summary>Thrown when the USB port to the reader cannot be used.</summary>
@@ -16,6 +15,5 @@ namespace OBID
 
     public class FeReaderDriverException : Exception
     {
-        public FeReaderDriverException(string message) : base(message) { }
     }
 }
