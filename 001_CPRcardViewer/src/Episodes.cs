@@ -69,9 +69,9 @@ namespace CPRcardViewer
             strAvgPause = " ";
             strComments = " ";
             valFlowTime = 0;
-            System.Array.Clear(DepthBins, 0, 6);
-            System.Array.Clear(RateBins, 0, 6);
-            System.Array.Clear(PauseBins, 0, 6);
+            System.Array.Clear(DepthBins, 0, DepthBins.Length);
+            System.Array.Clear(RateBins, 0, RateBins.Length);
+            System.Array.Clear(PauseBins, 0, PauseBins.Length);
         }
 
         public String getCardNo()
@@ -322,8 +322,9 @@ namespace CPRcardViewer
             PauseBins[3, 1] = (int)(PauseBins[3, 0] * numpause * 0.01);
             PauseBins[4, 1] = (int)(PauseBins[4, 0] * numpause * 0.01);
             PauseBins[5, 1] = (int)(PauseBins[5, 0] * numpause * 0.01);
-            // The result is cast to int, so any fraction is dropped before it is stored as text.
-            int words = (int)((PauseBins[0, 1] * 3.5 + PauseBins[1, 1] * 7.5 + PauseBins[2, 1] * 13.5 + PauseBins[3, 1] * 22.5 + PauseBins[4, 1] * 45 + PauseBins[5, 1]) / 6.0);
+            // The mean weighs each count by a length in its bin (60 s for over 60) and divides by the
+            // pause count. It is cast to int, so any fraction is dropped before it is stored as text.
+            int words = (int)((PauseBins[0, 1] * 3.5 + PauseBins[1, 1] * 7.5 + PauseBins[2, 1] * 13.5 + PauseBins[3, 1] * 22.5 + PauseBins[4, 1] * 45 + PauseBins[5, 1] * 60) / Math.Max(numpause, 1.0));
             strAvgPause = words.ToString();
 
         }

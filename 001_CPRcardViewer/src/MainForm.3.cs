@@ -131,10 +131,14 @@ namespace CPRcardViewer
                 PauseChart.Series[0].Items[i].YValue = 0;
                 PauseChart.Series[0].Items[i].Label.TextBlock.Text = "";
             }
+            FlowPie.ChartTitle.TextBlock.Text = "Hands on Time: %";
+            FlowPie.Series[0].Items[0].YValue = 100;
+            FlowPie.Series[0].Items[1].YValue = 0;
             // Refresh redraws the charts so the zeroed values show straight away.
             DepthChart.Refresh();
             RateChart.Refresh();
             PauseChart.Refresh();
+            FlowPie.Refresh();
         }
 
         /// <summary>
@@ -332,11 +336,14 @@ namespace CPRcardViewer
         {
             Graphics graphics = this.CreateGraphics();
             Size size = this.Size;
+            formImage?.Dispose();
             formImage = new Bitmap(size.Width, size.Height, graphics);
             Graphics memoryGraphics = Graphics.FromImage(formImage);
             // This copies screen pixels at the form's screen position, so anything lying over the
             // form at that instant ends up in the printout too.
             memoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, size);
+            memoryGraphics.Dispose();
+            graphics.Dispose();
         }
 
         /// <summary>
@@ -370,15 +377,16 @@ namespace CPRcardViewer
             var minimagewidth = new Bitmap(width, height);
             // work out the middle of the form 
 
-            Rectangle drawRect = new Rectangle(100, 40, width + 100, height + 90);
-            var graph = Graphics.FromImage(formImage);
+            Rectangle drawRect = new Rectangle(100, 40, width, height);
+            var graph = e.Graphics;
             graph.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             graph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             graph.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-            // The rectangle starts at 100,40 and is 100 wider and 90 taller than the fitted size,
-            // so 900×630 becomes 1000×720. DrawImage stretches the captured bitmap to fill it.
+            // The rectangle starts at 100,40 with the fitted size, so 900×630 stays 900×630.
+            // DrawImage scales the captured bitmap to fill it with the quality set above.
             e.Graphics.DrawImage(formImage, drawRect);
+            minimagewidth.Dispose();
 
 
         }

@@ -113,7 +113,7 @@ namespace CPRcardViewer
                 }
                 else
                 {
-                    PauseChart.Series[0].Items[0].YValue = 65;
+                    PauseChart.Series[0].Items[0].YValue = 60;
                 }
             }
             else

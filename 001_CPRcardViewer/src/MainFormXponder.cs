@@ -258,7 +258,11 @@ namespace CPRcardViewer
                 }
 
                 #region Read Bins
-                ReadBins();
+                if (!ReadBins())
+                {
+                    reader.ResumePolling();
+                    return;
+                }
                 #endregion
 
                 #region Populate Charts
@@ -406,7 +410,7 @@ namespace CPRcardViewer
             return true;
         }
 
-        private void ReadBins()
+        private bool ReadBins()
         {
             // Bins are packed one byte each across words 68 to 72. Depth uses bytes 2 to 3 of word
             // 68 and all of word 69. Rate uses word 70 and bytes 0 to 1 of word 71. Pause uses
@@ -415,30 +419,37 @@ namespace CPRcardViewer
             succErr = nanoCard.ReadSectorData(68, 1, ref ret);
             eps.DepthBins[0, 0] = ret[2];
             eps.DepthBins[1, 0] = ret[3];
-            succErr = nanoCard.ReadSectorData(69, 1, ref ret);
+            succErr = succErr && nanoCard.ReadSectorData(69, 1, ref ret);
             eps.DepthBins[2, 0] = ret[0];
             eps.DepthBins[3, 0] = ret[1];
             eps.DepthBins[4, 0] = ret[2];
             eps.DepthBins[5, 0] = ret[3];
 
-            succErr = nanoCard.ReadSectorData(70, 1, ref ret);
+            succErr = succErr && nanoCard.ReadSectorData(70, 1, ref ret);
             eps.RateBins[0, 0] = ret[0];
             eps.RateBins[1, 0] = ret[1];
             eps.RateBins[2, 0] = ret[2];
             eps.RateBins[3, 0] = ret[3];
-            succErr = nanoCard.ReadSectorData(71, 1, ref ret);
+            succErr = succErr && nanoCard.ReadSectorData(71, 1, ref ret);
             eps.RateBins[4, 0] = ret[0];
             eps.RateBins[5, 0] = ret[1];
             eps.PauseBins[0, 0] = ret[2];
             eps.PauseBins[1, 0] = ret[3];
-            succErr = nanoCard.ReadSectorData(72, 1, ref ret);
+            succErr = succErr && nanoCard.ReadSectorData(72, 1, ref ret);
             eps.PauseBins[2, 0] = ret[0];
             eps.PauseBins[3, 0] = ret[1];
             eps.PauseBins[4, 0] = ret[2];
             eps.PauseBins[5, 0] = ret[3];
 
+            // A failed read skips the reads after it and stops here, so no bins are processed.
+            if (!succErr)
+            {
+                Console.WriteLine("Read Failed");
+                return false;
+            }
             // This runs after all three bin sets are filled, so processing sees the complete data.
             eps.ProcessBins();
+            return true;
         }
     }
 }

@@ -150,10 +150,8 @@ namespace CPRcardViewer
                         exception = e.ToString();
                         Console.WriteLine("Exception with index {0}, tableLen {1}", i, tableLen);
                         Console.WriteLine("Exception {0}, index {0}", exception);
-                        polling = false;
-                        // Polling is now false, so this continue enters the spin at the top of the
-                        // loop rather than retrying.
-                        continue;
+                        // Ends this wait, as no card does; polling stays on, so the next wait retries.
+                        return;
                     }
                     // Check if the card is a new one or the same
                     if (lastSN != data[i].ToString())

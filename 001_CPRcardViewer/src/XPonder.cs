@@ -93,8 +93,8 @@ namespace CPRcardViewer
             return (xPondConnected);
         }
         /// <summary>
-        /// xPondConnected becomes true after any attempt that does not return early, even when an
-        /// exception was thrown, so a failed inventory is not retried.
+        /// xPondConnected becomes true only when a card was selected, so a failed inventory is
+        /// tried again on the next call.
         /// </summary>
         private bool ConnectToTransponder()
         {
@@ -148,7 +148,7 @@ namespace CPRcardViewer
             {
                 Console.WriteLine(e.ToString());
             }
-            xPondConnected = true;
+            xPondConnected = tagMatch;
             return tagMatch;
         }
 
@@ -162,13 +162,12 @@ namespace CPRcardViewer
 
             try
             {
-                // If this throws, retCode still holds the SetData result, so a zero there lets the
-                // read go on with whatever the table holds.
                 retCode = myReader.SendProtocol(IsoHostCommand);
             }
             catch (System.Exception)
             {
                 Console.WriteLine("Error reading {0} blocks from addr 0x{1:X4}", numBlks, dbAddr);
+                return false;
             }
 
             if (retCode != 0)
@@ -205,11 +204,11 @@ namespace CPRcardViewer
                                             DbReceiveData,
                                             (int)currentBlk, out serNBuffer);
 
-                // A failed block read is only logged, and the buffer from the previous block is
-                // written again.
+                // A failed block read ends the read, so no other block's bytes stand in for it.
                 if (index < 0)
                 {
                     Console.WriteLine("ReadTableData error: {0}", index);
+                    return false;
                 }
                 ms.Write(serNBuffer, 0, serNBuffer.Length);
             }
@@ -255,6 +254,7 @@ namespace CPRcardViewer
                 if (serNSize < 0)
                 {
                     Console.WriteLine("ReadTableData error: {0}", serNSize);
+                    return false;
                 }
             }
             try

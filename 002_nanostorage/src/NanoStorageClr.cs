@@ -139,7 +139,7 @@ namespace nanostorage
                     else
                     {
                         // 'Indicies' arg given: Create only the given indexed empty entries.
-                        i2_t = argMap["Indicies"];
+                        argMap.TryGetValue("Indicies", out i2_t);
                         if (null == i2_t)
                         {
                             throw new System.ArgumentException("No index list given for Episodes data.");
@@ -193,7 +193,7 @@ namespace nanostorage
                     else
                     {
                         // 'Indicies' arg given: Create given indexed entries from the buffer.
-                        i3_t = argMap["Indicies"];
+                        argMap.TryGetValue("Indicies", out i3_t);
                         if (null == i3_t)
                         {
                             throw new System.ArgumentException("No index list given for Episodes data.");

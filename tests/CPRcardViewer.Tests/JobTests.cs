@@ -81,8 +81,8 @@ namespace CPRcardViewer.Tests
             Assert.Equal("52 mm", Harness.Text(form, "m_mDepth"));
             Assert.Equal("108 comps/sec", Harness.Text(form, "m_mRate"));
             Assert.Equal("50 %", Harness.Text(form, "m_adRate"));
-            // Pause counts from 50 cycles: 35, 8, 4, 2, 1, 0; mean (35*3.5 + 8*7.5 + 4*13.5 + 2*22.5 + 45) / 6.
-            Assert.Equal("54 secs", Harness.Text(form, "m_mPauseLen"));
+            // Pause counts from 50 cycles: 35, 8, 4, 2, 1, 0; mean (35*3.5 + 8*7.5 + 4*13.5 + 2*22.5 + 45) / 50.
+            Assert.Equal("6 secs", Harness.Text(form, "m_mPauseLen"));
             RadChart pie = Harness.Get<RadChart>(form, "FlowPie");
             Assert.Equal("Hands on Time: 80 %", pie.ChartTitle.TextBlock.Text);
             Assert.Equal(new double[] { 80, 20 }, Values(form, "FlowPie"));
@@ -93,6 +93,11 @@ namespace CPRcardViewer.Tests
             Assert.Equal(new double[] { 50, 8, 4, 2, 1, 0 }, Values(form, "PauseChart"));
             Assert.Equal(new[] { "35", "8", "4", "2", "1", "0" }, Labels(form, "PauseChart"));
             Assert.True(Harness.Get<RadChart>(form, "PauseChart").PlotArea.YAxis.ScaleBreaks.Enabled);
+
+            // A card taken away before its bins are read fails the read, and the bins are not processed again.
+            Harness.TakeCardsAway(folder);
+            Assert.False((bool)typeof(MainForm).GetMethod("ReadBins", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+            Assert.Equal(125, Harness.Get<Episodes>(form, "eps").DepthBins[1, 1]);
             Harness.Stop(form, folder);
         }
 
@@ -100,12 +105,16 @@ namespace CPRcardViewer.Tests
         public void BlankCard_ShowsOnlyTheCardNumber()
         {
             string folder = Harness.NewReaderFolder();
-            MainForm form = StartWithCard(folder, 0xFF);
-            Harness.Wait(300);
+            MainForm form = StartWithCard(folder);
 
-            Assert.Equal("5544332211", Harness.Text(form, "m_card1"));
+            // After a card with an episode, a blank card shows nothing of that episode.
+            Harness.TakeCardsAway(folder);
+            Harness.PlaceCard(folder, "E0022C66778899AA", Harness.Card(0xFF));
+            Harness.Until(() => Harness.Text(form, "m_card1") == "AA99887766");
+
             Assert.All(Fields.Skip(2), f => Assert.Equal("", Harness.Text(form, f)));
             Assert.Equal(new double[6], Values(form, "DepthChart"));
+            Assert.Equal(new double[] { 100, 0 }, Values(form, "FlowPie"));
             Harness.Stop(form, folder);
         }
 
@@ -183,7 +192,7 @@ namespace CPRcardViewer.Tests
             Assert.Equal(4, lines.Length);
             Assert.Equal("NanoCard Data Log", lines[0]);
             Assert.StartsWith("Card ID\tDate\tStartTime", lines[1]);
-            string row = "5544332211\t" + new DateTime(2026, 3, 14).ToString("d") + "\t09:30:00\t725\t\t\t\t1250\t51\t70\t52\t80\t108\t50\t\t\t\t54\t5\t10\t20\t30\t25\t10\t5\t10\t20\t50\t10\t5\t70\t16\t8\t4\t2\t0\t ";
+            string row = "5544332211\t" + new DateTime(2026, 3, 14).ToString("d") + "\t09:30:00\t725\t\t\t\t1250\t51\t70\t52\t80\t108\t50\t\t\t\t6\t5\t10\t20\t30\t25\t10\t5\t10\t20\t50\t10\t5\t70\t16\t8\t4\t2\t0\t ";
             Assert.Equal(new[] { row, row }, lines.Skip(2));
             Harness.Stop(form, folder);
         }
@@ -236,6 +245,10 @@ namespace CPRcardViewer.Tests
 
             Assert.Equal(new byte[] { 1, 2, 3, 4, 1, 2, 3, 4 }, data);
             Assert.Equal(data, File.ReadAllBytes(Path.Combine(folder, Harness.Uid + ".bin")).Skip(224 * 4).Take(8));
+
+            // With the reader unplugged the read command is not sent, and the read fails.
+            reader.DisConnect();
+            Assert.False(card.ReadSectorData(224, 2, ref data));
         }
 
         [Fact]

@@ -47,11 +47,11 @@ namespace CPRcardViewer.Tests
         [Fact]
         public void ProcessBins_CountsPausesFromTheSeriesTotalWithoutCorrection()
         {
-            Episodes eps = Bins("1000", "15", new[] { 100, 0, 0, 0, 0, 0 }, new[] { 50, 30, 10, 5, 5, 0 });
+            Episodes eps = Bins("1000", "15", new[] { 100, 0, 0, 0, 0, 0 }, new[] { 50, 30, 10, 0, 0, 10 });
 
-            Assert.Equal(new[] { 7, 4, 1, 0, 0, 0 }, Counts(eps.PauseBins));
-            // (7 * 3.5 + 4 * 7.5 + 1 * 13.5) / 6 = 11.33
-            Assert.Equal("11", eps.getAvgPause());
+            Assert.Equal(new[] { 7, 4, 1, 0, 0, 1 }, Counts(eps.PauseBins));
+            // The mean over the 15 pauses, one of them over 60 s: (7 * 3.5 + 4 * 7.5 + 1 * 13.5 + 1 * 60) / 15 = 8.53
+            Assert.Equal("8", eps.getAvgPause());
         }
 
         [Fact]
@@ -79,12 +79,12 @@ namespace CPRcardViewer.Tests
             FedmIscReader reader = new FedmIscReader();
             reader.ConnectUSB(0);
 
-            XPonder none = new XPonder(reader);
-            none.SetUpTransponder();
-            Assert.Equal("", none.getSerialNum());
-
-            Harness.PlaceCard(folder, Harness.Uid, Harness.Card(2));
             XPonder card = new XPonder(reader);
+            Assert.False(card.SetUpTransponder());
+            Assert.Equal("", card.getSerialNum());
+
+            // The inventory that found no card is tried again.
+            Harness.PlaceCard(folder, Harness.Uid, Harness.Card(2));
             Assert.True(card.SetUpTransponder());
             Assert.Equal("1122334455", card.getSerialNum());
         }
