@@ -49,7 +49,7 @@ namespace CPRcardViewer
             this.label18 = new System.Windows.Forms.Label();
             this.splitPanel4 = new Telerik.WinControls.UI.SplitPanel();
             this.splitPanel2 = new Telerik.WinControls.UI.SplitPanel();
-            this.radButton1 = new Telerik.WinControls.UI.RadButton();
+            this.btnPrint = new Telerik.WinControls.UI.RadButton();
             this.btnWriteData = new Telerik.WinControls.UI.RadButton();
             this.btnQuit = new Telerik.WinControls.UI.RadButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -102,7 +102,7 @@ namespace CPRcardViewer
             ((ISupportInitialize)(this.splitPanel4)).BeginInit();
             ((ISupportInitialize)(this.splitPanel2)).BeginInit();
             this.splitPanel2.SuspendLayout();
-            ((ISupportInitialize)(this.radButton1)).BeginInit();
+            ((ISupportInitialize)(this.btnPrint)).BeginInit();
             ((ISupportInitialize)(this.btnWriteData)).BeginInit();
             ((ISupportInitialize)(this.btnQuit)).BeginInit();
             ((ISupportInitialize)(this.RateChart)).BeginInit();
@@ -237,7 +237,7 @@ namespace CPRcardViewer
             // 
             this.splitPanel2.BackColor = System.Drawing.SystemColors.Control;
             this.splitPanel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.splitPanel2.Controls.Add(this.radButton1);
+            this.splitPanel2.Controls.Add(this.btnPrint);
             this.splitPanel2.Controls.Add(this.btnWriteData);
             this.splitPanel2.Controls.Add(this.btnQuit);
             this.splitPanel2.Controls.Add(this.groupBox1);
@@ -287,14 +287,14 @@ namespace CPRcardViewer
             this.splitPanel2.TabStop = false;
             this.splitPanel2.Text = "splitPanel2";
             // 
-            // radButton1
+            // btnPrint
             // 
-            this.radButton1.Location = new System.Drawing.Point(598, 85);
-            this.radButton1.Name = "radButton1";
-            this.radButton1.Size = new System.Drawing.Size(130, 24);
-            this.radButton1.TabIndex = 44;
-            this.radButton1.Text = "Print Screen";
-            this.radButton1.Click += new System.EventHandler(this.radPrint_Click_1);
+            this.btnPrint.Location = new System.Drawing.Point(598, 85);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(130, 24);
+            this.btnPrint.TabIndex = 44;
+            this.btnPrint.Text = "Print Screen";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
             // btnWriteData
             // 
@@ -312,7 +312,7 @@ namespace CPRcardViewer
             this.btnQuit.Size = new System.Drawing.Size(130, 24);
             this.btnQuit.TabIndex = 42;
             this.btnQuit.Text = "Quit";
-            this.btnQuit.Click += new System.EventHandler(this.radButton1_Click);
+            this.btnQuit.Click += new System.EventHandler(this.btnQuit_Click);
             // 
             // groupBox1
             // 
@@ -1097,7 +1097,7 @@ namespace CPRcardViewer
             ((ISupportInitialize)(this.splitPanel2)).EndInit();
             this.splitPanel2.ResumeLayout(false);
             this.splitPanel2.PerformLayout();
-            ((ISupportInitialize)(this.radButton1)).EndInit();
+            ((ISupportInitialize)(this.btnPrint)).EndInit();
             ((ISupportInitialize)(this.btnWriteData)).EndInit();
             ((ISupportInitialize)(this.btnQuit)).EndInit();
             ((ISupportInitialize)(this.RateChart)).EndInit();

@@ -161,7 +161,7 @@ namespace CPRcardViewer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void radButton1_Click(object sender, EventArgs e)
+        private void btnQuit_Click(object sender, EventArgs e)
         {
             // Clean Up the losers
             if (reader != null)
@@ -315,7 +315,7 @@ namespace CPRcardViewer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void radPrint_Click_1(object sender, EventArgs e)
+        private void btnPrint_Click(object sender, EventArgs e)
         {
             PrintDocument printDocument = new PrintDocument();
             printDocument.PrintPage += PrintMe;

@@ -101,7 +101,7 @@ namespace CPRcardViewer
         private RadButton btnWriteData;
         private Label label18;
         private Label m_sinceTime;
-        private RadButton radButton1;
+        private RadButton btnPrint;
         private RadLabel m_card1;
         private RadLabel m_card2;
 

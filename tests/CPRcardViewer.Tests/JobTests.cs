@@ -206,7 +206,7 @@ namespace CPRcardViewer.Tests
             string folder = Harness.NewReaderFolder();
             MainForm form = StartWithCard(folder);
 
-            Harness.Get<Button>(form, "radButton1").PerformClick();
+            Harness.Get<Button>(form, "btnPrint").PerformClick();
             Harness.Until(() => Directory.GetFiles(pdfFolder, "*.pdf").Length > before, 60000);
             Harness.Stop(form, folder);
         }
