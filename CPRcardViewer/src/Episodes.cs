@@ -148,7 +148,7 @@ namespace CPRcardViewer
         {
             strType = val;
         }
-        public String getPatientn()
+        public String getPatient()
         {
             return strPatient;
         }
@@ -273,7 +273,7 @@ namespace CPRcardViewer
         /// </summary>
         public void ProcessBins()
         {
-            int foo = 0, sum = 0;       // foo is max index in depth or rate (sum is tot for that set.
+            int maxIdx = 0, sum = 0;    // index of the largest bin in depth or rate, and the total for that set
             int numComps = Convert.ToInt32(strComps);
             // Each count is truncated. With 200 compressions and 10/20/30/25/10/5 %, this gives
             // 20/40/60/50/20/10.
@@ -287,13 +287,13 @@ namespace CPRcardViewer
             {
                 sum += DepthBins[i, 1];
                 // The strict > keeps the first bin on a tie.
-                if (DepthBins[i, 1] > DepthBins[foo, 1])
-                    foo = i;
+                if (DepthBins[i, 1] > DepthBins[maxIdx, 1])
+                    maxIdx = i;
             }
             // Truncation can leave the counts short of the total. With 33 compressions split 50
             // %/50 %, the counts are 16+16 = 32, so 1 is added to the largest bin (the first, on a
             // tie). This is done so the depth counts add up to the compression count.
-            DepthBins[foo, 1] += (numComps - sum);  // make sure depth bins add up
+            DepthBins[maxIdx, 1] += (numComps - sum);  // make sure depth bins add up
             System.Console.WriteLine("Modified depths by {0}", numComps - sum);
 
             RateBins[0, 1] = (int)(RateBins[0, 0] * numComps * 0.01);
@@ -302,15 +302,15 @@ namespace CPRcardViewer
             RateBins[3, 1] = (int)(RateBins[3, 0] * numComps * 0.01);
             RateBins[4, 1] = (int)(RateBins[4, 0] * numComps * 0.01);
             RateBins[5, 1] = (int)(RateBins[5, 0] * numComps * 0.01);
-            foo = 0; sum = 0;
+            maxIdx = 0; sum = 0;
             for (int i = 0; i < 6; i++)
             {
                 sum += RateBins[i, 1];
-                if (RateBins[i, 1] > RateBins[foo, 1])
-                    foo = i;
+                if (RateBins[i, 1] > RateBins[maxIdx, 1])
+                    maxIdx = i;
             }
             // The same correction for rate, using the compression total again.
-            RateBins[foo, 1] += (numComps - sum);  // make sure rate bins add up
+            RateBins[maxIdx, 1] += (numComps - sum);  // make sure rate bins add up
             System.Console.WriteLine("Modified rates by {0}", numComps - sum);
             
             // Pause counts get no rounding correction, so they may sum to less than the series
@@ -324,8 +324,8 @@ namespace CPRcardViewer
             PauseBins[5, 1] = (int)(PauseBins[5, 0] * numpause * 0.01);
             // The mean weighs each count by a length in its bin (60 s for over 60) and divides by the
             // pause count. It is cast to int, so any fraction is dropped before it is stored as text.
-            int words = (int)((PauseBins[0, 1] * 3.5 + PauseBins[1, 1] * 7.5 + PauseBins[2, 1] * 13.5 + PauseBins[3, 1] * 22.5 + PauseBins[4, 1] * 45 + PauseBins[5, 1] * 60) / Math.Max(numpause, 1.0));
-            strAvgPause = words.ToString();
+            int avgPause = (int)((PauseBins[0, 1] * 3.5 + PauseBins[1, 1] * 7.5 + PauseBins[2, 1] * 13.5 + PauseBins[3, 1] * 22.5 + PauseBins[4, 1] * 45 + PauseBins[5, 1] * 60) / Math.Max(numpause, 1.0));
+            strAvgPause = avgPause.ToString();
 
         }
 
@@ -336,7 +336,7 @@ namespace CPRcardViewer
         /// </summary>
         public void WriteData(String filePath)
         {
-            int comps;
+            int cycles;
             if (File.Exists(filePath) == true)
             {
                 FileInfo f = new FileInfo(filePath);
@@ -363,10 +363,10 @@ namespace CPRcardViewer
                 using (StreamWriter sw = File.AppendText(filePath))
                 {
                     // The Cycles column is written as the series total plus one.
-                    comps = 1 + Convert.ToInt32(getSeriesTot());
+                    cycles = 1 + Convert.ToInt32(getSeriesTot());
                     sw.Write("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}\t{8}", new object[]
                     {strCardNo, strDate, strTime, strDuration, strType, strPatient,
-                     strSurface, strComps,comps.ToString()});
+                     strSurface, strComps, cycles.ToString()});
                     sw.Write("\t{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}\t{8}", strAdqDepth,
                         strAvgDepth, strFlowTime, strAvgRate, strAdqRate, strBelowDepth, strDeepDepth,
                         strSlowRate, strAvgPause);

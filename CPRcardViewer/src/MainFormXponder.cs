@@ -110,9 +110,9 @@ namespace CPRcardViewer
             #region Start Splash Screen Thread
             this.Hide();
             // This is a background thread so the splash cannot hold the process open.
-            System.Threading.Thread sf = new System.Threading.Thread(new ThreadStart(SplashScreen.ShowSplashScreen));
-            sf.IsBackground = true;
-            sf.Start();
+            System.Threading.Thread splashThread = new System.Threading.Thread(new ThreadStart(SplashScreen.ShowSplashScreen));
+            splashThread.IsBackground = true;
+            splashThread.Start();
             #endregion
 
             InitializeComponent();

@@ -19,14 +19,14 @@ namespace CPRcardViewer
             if (sf != null) { sf.CloseSplashScreen(); sf = null; }
         }
 
-        public static void UdpateStatusText(string Text)
+        public static void UpdateStatusText(string Text)
         {
-            if (sf != null) sf.UdpateStatusText(Text);
+            if (sf != null) sf.UpdateStatusText(Text);
         }
 
-        public static void UdpateStatusTextWithStatus(string Text, TypeOfMessage tom)
+        public static void UpdateStatusTextWithStatus(string Text, TypeOfMessage tom)
         {
-            if (sf != null) sf.UdpateStatusTextWithStatus(Text, tom);
+            if (sf != null) sf.UpdateStatusTextWithStatus(Text, tom);
         }
     }
 }

@@ -35,16 +35,16 @@ namespace CPRcardViewer
             Invoke(new MethodInvoker(Close));
         }
 
-        public void UdpateStatusText(string Text)
+        public void UpdateStatusText(string Text)
         {
             Invoke(new MethodInvoker(() => lblStatus.Text = Text));
         }
 
-        public void UdpateStatusTextWithStatus(string Text, TypeOfMessage tom)
+        public void UpdateStatusTextWithStatus(string Text, TypeOfMessage tom)
         {
             Color color = tom == TypeOfMessage.Error ? Color.Red : tom == TypeOfMessage.Warning ? Color.DarkOrange : Color.Green;
             Invoke(new MethodInvoker(() => lblStatus.ForeColor = color));
-            UdpateStatusText(Text);
+            UpdateStatusText(Text);
         }
     }
 }

@@ -158,7 +158,7 @@ namespace CPRcardViewer.Tests
             Assert.Equal("BW_Column.png", depthItems[2].Appearance.FillStyle.FillSettings.BackgroundImage);
             surface.SelectedIndex = 1;
             Assert.Equal("N/A", Harness.Text(form, "m_adDepth"));
-            Assert.Equal(new[] { "Adult / Child", "Hosp bed no Backboard" }, new[] { eps.getPatientn(), eps.getSurface() });
+            Assert.Equal(new[] { "Adult / Child", "Hosp bed no Backboard" }, new[] { eps.getPatient(), eps.getSurface() });
             type.SelectedIndex = 0;
             Assert.Equal("Manikin", Harness.Text(form, "txtPatient"));
             Harness.Stop(form, folder);
