@@ -36,7 +36,7 @@ namespace CPRcardViewer
             myParent = parent;
             myReader = reader;
 
-            myReader.SetTableSize(2, 5, 2047, 512, 2047, 512);
+            myReader.SetTableSize(XPonder.TableTransponders, 5, 2047, 512, 2047, 512);
 
             myReader.AddEventListener(this, 1);
             myReader.AddEventListener(this, 2);
@@ -85,20 +85,18 @@ namespace CPRcardViewer
                 if (!polling)
                     continue;
 
-                myReader.SetData("03 10 08 00 01 00 00", (Byte)0x01);
+                myReader.SetData("03 10 08 00 01 00 00", MsRFIDReader.ISO_CMD_INVENTORY);
                 myReader.SetData("03 10 08 01 01 00 00", (Byte)0);
                 // Clears the transponder table so only cards found by this poll are listed.
-                myReader.ResetTable(2);
+                myReader.ResetTable(XPonder.TableTransponders);
 
-                object exception = null;
                 try
                 {
-                    myReader.SendProtocol((Byte)0x69);
+                    myReader.SendProtocol(MsRFIDReader.RFID_CTRL_RF_RESET);
                 }
                 catch (System.Exception e)
                 {
-                    exception = e.ToString();
-                    Console.WriteLine("Exception {0}", exception);
+                    Console.WriteLine("Exception {0}", e);
                     // After this message polling stays off and the loop exits; the reader is only
                     // found again after the application restarts.
                     System.Windows.Forms.MessageBox.Show("No RFID Reader found, Please plug in the reader (again, if necessary) and restart the application");
@@ -109,12 +107,11 @@ namespace CPRcardViewer
 
                 try
                 {
-                    status = myReader.SendProtocol((Byte)0xB0);
+                    status = myReader.SendProtocol(MsRFIDReader.ISO_CMD_HOST);
                 }
                 catch (System.Exception e)
                 {
-                    exception = e.ToString();
-                    Console.WriteLine("Exception {0}", exception);
+                    Console.WriteLine("Exception {0}", e);
                     System.Windows.Forms.MessageBox.Show("No RFID Reader found, Please plug in the reader (again, if necessary) and restart the application");
 
                     polling = false;
@@ -125,8 +122,8 @@ namespace CPRcardViewer
                 // including no card in the field, ends the wait.
                 switch (status)
                 {
-                    case 0x00:
-                    case 0x94:
+                    case MsRFIDReader.RFID_STAT_OK:
+                    case MsRFIDReader.RFID_STAT_IF_MORE_DATA:
                         break;
 
                     default:
@@ -134,7 +131,7 @@ namespace CPRcardViewer
                         lastSN = "";
                         return;
                 }
-                int tableLen = myReader.GetTableLength(2);
+                int tableLen = myReader.GetTableLength(XPonder.TableTransponders);
                 string[] data = new string[tableLen];
                 if (tableLen > 0)
                 {
@@ -143,20 +140,19 @@ namespace CPRcardViewer
                     int i = tableLen - 1;
                     try
                     {
-                        myReader.GetTableData(i, 2, 134217730L, out data[i]);
+                        myReader.GetTableData(i, XPonder.TableTransponders, XPonder.DbSerialNumber, out data[i]);
                     }
                     catch (System.Exception e)
                     {
-                        exception = e.ToString();
                         Console.WriteLine("Exception with index {0}, tableLen {1}", i, tableLen);
-                        Console.WriteLine("Exception {0}, index {0}", exception);
+                        Console.WriteLine("Exception {0}, index {0}", e);
                         // Ends this wait, as no card does; polling stays on, so the next wait retries.
                         return;
                     }
                     // Check if the card is a new one or the same
-                    if (lastSN != data[i].ToString())
+                    if (lastSN != data[i])
                     {
-                        lastSN = data[i].ToString();
+                        lastSN = data[i];
                         // Fires once per change of serial number, not once per poll, so a card
                         // held still triggers it only once.
                         myParent.NewCard();
@@ -183,7 +179,7 @@ namespace CPRcardViewer
                 myReader.RemoveEventListener(this, 2);
                 myReader.RemoveEventListener(this, 1);
                 myReader.RemoveEventListener(this, 2);
-                myReader.ResetTable(2);
+                myReader.ResetTable(XPonder.TableTransponders);
             }
         }
 

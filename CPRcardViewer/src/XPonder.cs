@@ -11,9 +11,9 @@ namespace CPRcardViewer
     /// </summary>
     public class XPonder
     {
-        private const int TableTransponders = 2;
+        internal const int TableTransponders = 2;
         private const long DbTransponderType = 0x08000001L;
-        private const long DbSerialNumber = 0x08000002L;
+        internal const long DbSerialNumber = 0x08000002L;
         private const long DbReceiveData = 0x04000001L;
         private const long DbTransmitData = 0x04000002L;
         private const long DbBlockSize = 0x04000004L;
@@ -113,8 +113,8 @@ namespace CPRcardViewer
                     Console.WriteLine(myReader.GetErrorText(result));
 
                 int tableLen = myReader.GetTableLength(TableTransponders);
-                string[] myIdSerNum = new string[tableLen];
-                string[] myId = new string[tableLen];
+                string[] myTypes = new string[tableLen];
+                string[] mySerNums = new string[tableLen];
                 myTableIdx = -1;
 
                 Console.WriteLine("Number of available transponders: {0}", myReader.GetTableLength(TableTransponders));
@@ -124,15 +124,15 @@ namespace CPRcardViewer
                     // both the index and the serial number.
                     for (int i = 0; i < myReader.GetTableLength(TableTransponders); i++)
                     {
-                        myReader.GetTableData(i, TableTransponders, DbTransponderType, out myIdSerNum[i]);
+                        myReader.GetTableData(i, TableTransponders, DbTransponderType, out myTypes[i]);
                         // Transponder type "03" is taken as ISO 15693; entries of any other type
                         // are skipped.
-                        if (myIdSerNum[i].Equals("03"))
+                        if (myTypes[i].Equals("03"))
                         {
                             myTableIdx = i;
                             myTag = "ISO15693";
-                            myReader.GetTableData(i, TableTransponders, DbSerialNumber, out myId[i]);
-                            mySerNum = myId[i].ToString();
+                            myReader.GetTableData(i, TableTransponders, DbSerialNumber, out mySerNums[i]);
+                            mySerNum = mySerNums[i];
                             tagMatch = true;
 
                         }
@@ -182,35 +182,35 @@ namespace CPRcardViewer
                 return false;
             }
 
-            Byte bufferSting = 0;
-            myReader.GetTableData(myTableIdx, TableTransponders, DbBlockSize, out bufferSting);
+            Byte blockSize = 0;
+            myReader.GetTableData(myTableIdx, TableTransponders, DbBlockSize, out blockSize);
             // Only 4-byte blocks are accepted, since each block is copied as a 4-byte buffer.
-            if (bufferSting != BlockSize4)
+            if (blockSize != BlockSize4)
             {
                 Console.WriteLine("Block Size not correct, Abort");
                 return false;
             }
 
-            int index;
-            Byte[] serNBuffer = new byte[4];
+            int status;
+            Byte[] blockBuffer = new byte[4];
 
             MemoryStream ms = new MemoryStream();
 
             for (int i = 0; i < numBlks; i++)
             {
                 UInt16 currentBlk = (UInt16)(dbAddr + i);
-                index = myReader.GetTableData(myTableIdx,
+                status = myReader.GetTableData(myTableIdx,
                                             TableTransponders,
                                             DbReceiveData,
-                                            (int)currentBlk, out serNBuffer);
+                                            (int)currentBlk, out blockBuffer);
 
                 // A failed block read ends the read, so no other block's bytes stand in for it.
-                if (index < 0)
+                if (status < 0)
                 {
-                    Console.WriteLine("ReadTableData error: {0}", index);
+                    Console.WriteLine("ReadTableData error: {0}", status);
                     return false;
                 }
-                ms.Write(serNBuffer, 0, serNBuffer.Length);
+                ms.Write(blockBuffer, 0, blockBuffer.Length);
             }
             // The result is numBlks * 4 bytes long; reading 3 blocks gives 12 bytes.
             sectorData = ms.ToArray();
@@ -241,19 +241,19 @@ namespace CPRcardViewer
 
             myReader.SetData("03 10 08 00 01 00 00", WriteMultipleBlocksCommand); // write command
 
-            int serNSize;
+            int status;
             UInt16 currentBlk;
 
             for (i = 0; i < numBlks; i++)
             {
                 currentBlk = (UInt16)(dbAddr + i);
-                serNSize = myReader.SetTableData(myTableIdx, TableTransponders,
+                status = myReader.SetTableData(myTableIdx, TableTransponders,
                                         DbTransmitData,
                                         (int)currentBlk, blockData);
 
-                if (serNSize < 0)
+                if (status < 0)
                 {
-                    Console.WriteLine("ReadTableData error: {0}", serNSize);
+                    Console.WriteLine("ReadTableData error: {0}", status);
                     return false;
                 }
             }
