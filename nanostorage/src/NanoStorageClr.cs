@@ -17,19 +17,16 @@ namespace nanostorage
 
         public virtual string[] getSectionsNames()
         {
-            string[] rtn = _SectionsNames;
-            return rtn;
+            return _SectionsNames;
         }
 
         public virtual IDictionary<string, DictionaryEntry> getSectionsMap()
         {
-            IDictionary<string, DictionaryEntry> rtn = _SectionsMap;
-            return rtn;
+            return _SectionsMap;
         }
         public virtual IDictionary<string, uint> getSizeOfMap()
         {
-            IDictionary<string, uint> rtn = _SizeOfMap;
-            return rtn;
+            return _SizeOfMap;
         }
 
         ///<summary>
@@ -40,15 +37,10 @@ namespace nanostorage
         ///<remarks>
         ///Throws an exception if the given section name is unknown to this lib.
         ///</remarks>
-        public virtual IDTSection createSection(string sec) { IDTSection rtn = createSection(sec, null); return rtn; }
+        public virtual IDTSection createSection(string sec) { return createSection(sec, null); }
         public virtual IDTSection createSection(string sec, byte[] buffer)
         {
             IDTSection rtn;
-            DTSFwUpdateSection fw_frmt = null;
-            DTSExchangeSection exch_frmt = null;
-            DTSLifetimeSection lfe_frmt = null;
-            DTSFirmwareSection frw_frmt = null;
-            DTSEpisodesSection eps_frmt = null;
 
             // Names are matched with an exact, case-sensitive string comparison. Anything else
             // falls through to the exception.
@@ -56,34 +48,33 @@ namespace nanostorage
             {
                 // Fixed offset and size per section. Passing null to init gives an empty section,
                 // and a buffer gets parsed.
-                frw_frmt = new DTSFirmwareSection(0u, 5u);
-                frw_frmt.init(buffer);
-                rtn = frw_frmt;
+                DTSFirmwareSection firmware = new DTSFirmwareSection(0u, 5u);
+                firmware.init(buffer);
+                rtn = firmware;
             }
             else if ("LifetimeSection" == sec)
             {
-                lfe_frmt = new DTSLifetimeSection(32u, 6u);
-                lfe_frmt.init(buffer);
-                rtn = lfe_frmt;
+                DTSLifetimeSection lifetime = new DTSLifetimeSection(32u, 6u);
+                lifetime.init(buffer);
+                rtn = lifetime;
             }
             else if ("ExchangeSection" == sec)
             {
-                exch_frmt = new DTSExchangeSection(224u, 4u);
-                exch_frmt.init(buffer);
-                rtn = exch_frmt;
+                DTSExchangeSection exchange = new DTSExchangeSection(224u, 4u);
+                exchange.init(buffer);
+                rtn = exchange;
             }
             else if ("EpisodesSection" == sec)
             {
                 // The buffer is not passed to this object and init is not called. Individual
                 // episode entries are built through createMultiSection instead.
-                eps_frmt = new DTSEpisodesSection(64u, 160u);
-                rtn = eps_frmt;
+                rtn = new DTSEpisodesSection(64u, 160u);
             }
             else if ("FwUpdateSection" == sec)
             {
-                fw_frmt = new DTSFwUpdateSection(512u, 64u);
-                fw_frmt.init(buffer);
-                rtn = fw_frmt;
+                DTSFwUpdateSection fwUpdate = new DTSFwUpdateSection(512u, 64u);
+                fwUpdate.init(buffer);
+                rtn = fwUpdate;
             }
             else
             {
@@ -103,20 +94,18 @@ namespace nanostorage
         ///Throws an exception if the given section name is unknown to this lib.
         ///Throws an exception if the given section name is not a multi-section section.
         ///</remarks>
-        public virtual IDTSection[] createMultiSection(string sec, IDictionary<string, string> argMap) { IDTSection[] rtn = createMultiSection(sec, null, argMap); return rtn; }
-        public virtual IDTSection[] createMultiSection(string sec) { IDTSection[] rtn = createMultiSection(sec, null, null); return rtn; }
+        public virtual IDTSection[] createMultiSection(string sec, IDictionary<string, string> argMap) { return createMultiSection(sec, null, argMap); }
+        public virtual IDTSection[] createMultiSection(string sec) { return createMultiSection(sec, null, null); }
         public virtual IDTSection[] createMultiSection(string sec, byte[][] buffer, IDictionary<string, string> argMap)
         {
             IDTSection[] rtn = null;
-            int i1_t = 0;
-            uint i1_t1 = 0u, i4_t1 = 0u, i5_t1 = 0u;
-            uint[] i2_t1 = null, i2_t2 = null, i3_t1 = null, i3_t2 = null;
-            string i2_t = null, i3_t = null;
-            DTSEpisode eps_t1 = null, eps_t2 = null, eps_t3 = null, eps_t4 = null;
+            uint count = 0u;
+            uint[] indices = null;
+            string indexList = null;
+            DTSEpisode episode = null;
 
             if ("EpisodesSection" == sec)
             {
-                rtn = null;
                 // A null buffer yields only empty entries. The arg map just decides which slots
                 // they occupy.
                 if (null == buffer)
@@ -126,101 +115,99 @@ namespace nanostorage
                     {
                         // No arg map given: Create all the empty entries.
                         rtn = new IDTSection[32];
-                        for (i1_t = 0; i1_t < rtn.Length; ++i1_t)
+                        for (int k = 0; k < rtn.Length; ++k)
                         {
                             // Entry k sits at offset k * 5 + 64 with size 5, so index 3 starts at
                             // 79 and index 31 at 219. The 32 entries span offsets 64 to 223,
                             // ending where ExchangeSection starts at 224.
-                            eps_t1 = new DTSEpisode((uint)(i1_t * 5 + 64), 5u);
-                            eps_t1.init(null);
-                            rtn[i1_t] = eps_t1;
+                            episode = new DTSEpisode((uint)(k * 5 + 64), 5u);
+                            episode.init(null);
+                            rtn[k] = episode;
                         }
                     }
                     else
                     {
                         // 'Indicies' arg given: Create only the given indexed empty entries.
-                        argMap.TryGetValue("Indicies", out i2_t);
-                        if (null == i2_t)
+                        argMap.TryGetValue("Indicies", out indexList);
+                        if (null == indexList)
                         {
                             throw new System.ArgumentException("No index list given for Episodes data.");
                         }
-                        i2_t1 = _uintStrListToArr(i2_t);
+                        indices = _uintStrListToArr(indexList);
                         // An empty parsed list is rejected here, so a non-empty map can never
                         // yield an empty result.
-                        if (0 == i2_t1.Length)
+                        if (0 == indices.Length)
                         {
-                            throw new System.ArgumentException("The given index list is invalid. List: '" + i2_t + "' .");
+                            throw new System.ArgumentException("The given index list is invalid. List: '" + indexList + "' .");
                         }
-                        i2_t2 = i2_t1;
                         // Check that all the given indicies are within range.
-                        foreach (uint i in i2_t2)
+                        foreach (uint index in indices)
                         {
                             // Only indices 0 to 31 are valid. Duplicates are not rejected, so each
                             // duplicate becomes a separate entry at the same offset.
-                            if (i >= 32u)
+                            if (index >= 32u)
                             {
                                 // Case of: Out of Range index.
                                 throw new System.ArgumentException("The given index list contains an index value greater than allowed by the card's Episodes section.");
                             }
                         } // foreach()
                         // Create the instances.
-                        rtn = new IDTSection[i2_t1.Length];
-                        for (i1_t = 0; i1_t < rtn.Length; ++i1_t)
+                        rtn = new IDTSection[indices.Length];
+                        for (int k = 0; k < rtn.Length; ++k)
                         {
                             // uint arithmetic. Indices are below 32 here, so the largest offset is
                             // 31 * 5 + 64 = 219 and cannot overflow.
-                            eps_t2 = new DTSEpisode(i2_t1[i1_t] * 5u + 64u, 5u);
-                            eps_t2.init(null);
-                            rtn[i1_t] = eps_t2;
+                            episode = new DTSEpisode(indices[k] * 5u + 64u, 5u);
+                            episode.init(null);
+                            rtn[k] = episode;
                         }
                     }
                 }
                 else
                 {
                     // Provided a buffer: Take the data and import it.
-                    i1_t1 = (uint)buffer.Length; // number of buffer entries
-                    rtn = new IDTSection[i1_t1];
+                    count = (uint)buffer.Length; // number of buffer entries
+                    rtn = new IDTSection[count];
                     if ((null == argMap) || (0 == argMap.Count))
                     {
                         // No arg map given: Create all the entries from the buffer.
-                        for (i4_t1 = 0; i4_t1 < i1_t1; ++i4_t1)
+                        for (uint k = 0; k < count; ++k)
                         {
-                            eps_t3 = new DTSEpisode(i4_t1 * 5u + 64u, 5u);
-                            eps_t3.init(buffer[i4_t1]);
-                            rtn[(int)i4_t1] = eps_t3;
+                            episode = new DTSEpisode(k * 5u + 64u, 5u);
+                            episode.init(buffer[k]);
+                            rtn[k] = episode;
                         }
                     }
                     else
                     {
                         // 'Indicies' arg given: Create given indexed entries from the buffer.
-                        argMap.TryGetValue("Indicies", out i3_t);
-                        if (null == i3_t)
+                        argMap.TryGetValue("Indicies", out indexList);
+                        if (null == indexList)
                         {
                             throw new System.ArgumentException("No index list given for Episodes data.");
                         }
-                        i3_t1 = _uintStrListToArr(i3_t);
+                        indices = _uintStrListToArr(indexList);
                         // Buffer entry i is paired with the i-th listed index, so the two lengths
                         // must match. An empty list is accepted only together with an empty
                         // buffer.
-                        if (i3_t1.Length != i1_t1)
+                        if (indices.Length != count)
                         {
                             throw new System.ArgumentException("The given index list length did not match the size of given buffer of episodes data.");
                         }
-                        i3_t2 = i3_t1;
                         // Check that all the given indicies are within range.
-                        foreach (uint i in i3_t2)
+                        foreach (uint index in indices)
                         {
-                            if (i >= 32u)
+                            if (index >= 32u)
                             {
                                 // Case of: Out of Range index.
                                 throw new System.ArgumentException("The given index list contains an index value greater than allowed by the card's Episodes section.");
                             }
                         } // foreach()
-                        for (i5_t1 = 0; i5_t1 < i3_t2.Length; ++i5_t1)
+                        for (uint k = 0; k < indices.Length; ++k)
                         {
-                            eps_t4 = new DTSEpisode(i3_t2[i5_t1] * 5u + 64u, 5u);
-                            eps_t4.init(buffer[i5_t1]);
-                            rtn[(int)i5_t1] = eps_t4;
+                            episode = new DTSEpisode(indices[k] * 5u + 64u, 5u);
+                            episode.init(buffer[k]);
+                            rtn[k] = episode;
                         }
                     }
                 }
@@ -249,11 +236,11 @@ namespace nanostorage
                 {
                     try
                     {
-                        ((IDisposable)_SizeOfMap).Dispose();
+                        _SizeOfMap.Dispose();
                     }
                     finally
                     {
-                        ((IDisposable)_SectionsMap).Dispose();
+                        _SectionsMap.Dispose();
                     }
                 }
             }
