@@ -139,19 +139,19 @@ namespace CPRcardViewer
             DepthChart.BackgroundImage = ChartBGImage;
             DepthChart.BackgroundImageLayout = ImageLayout.Stretch;
 
-            ChartAxisItem Time1 = new ChartAxisItem("      30");
-            ChartAxisItem Time2 = new ChartAxisItem("       40");
-            ChartAxisItem Time3 = new ChartAxisItem("       50");
-            ChartAxisItem Time4 = new ChartAxisItem("       60");
-            ChartAxisItem Time5 = new ChartAxisItem("       70");
-            ChartAxisItem Time6 = new ChartAxisItem(" ");
+            ChartAxisItem Depth1 = new ChartAxisItem("      30");
+            ChartAxisItem Depth2 = new ChartAxisItem("       40");
+            ChartAxisItem Depth3 = new ChartAxisItem("       50");
+            ChartAxisItem Depth4 = new ChartAxisItem("       60");
+            ChartAxisItem Depth5 = new ChartAxisItem("       70");
+            ChartAxisItem Depth6 = new ChartAxisItem(" ");
 
-            DepthChart.PlotArea.XAxis.Items.Add(Time1);
-            DepthChart.PlotArea.XAxis.Items.Add(Time2);
-            DepthChart.PlotArea.XAxis.Items.Add(Time3);
-            DepthChart.PlotArea.XAxis.Items.Add(Time4);
-            DepthChart.PlotArea.XAxis.Items.Add(Time5);
-            DepthChart.PlotArea.XAxis.Items.Add(Time6);
+            DepthChart.PlotArea.XAxis.Items.Add(Depth1);
+            DepthChart.PlotArea.XAxis.Items.Add(Depth2);
+            DepthChart.PlotArea.XAxis.Items.Add(Depth3);
+            DepthChart.PlotArea.XAxis.Items.Add(Depth4);
+            DepthChart.PlotArea.XAxis.Items.Add(Depth5);
+            DepthChart.PlotArea.XAxis.Items.Add(Depth6);
 
             //Y axis
             DepthChart.PlotArea.YAxis.AutoScale = false;
@@ -168,8 +168,8 @@ namespace CPRcardViewer
 
             // These seed values only create the six series items; every one is overwritten with 0
             // further down, so the chart opens with empty bars whatever numbers appear here.
-            double[] values2 ={ 5, 35, 25, 35, 0, 0 };
-            DepthChart.Series[0].SetValues(values2);
+            double[] values ={ 5, 35, 25, 35, 0, 0 };
+            DepthChart.Series[0].SetValues(values);
 
             DepthChart.Series[0].Appearance.Border.Visible = false;
 

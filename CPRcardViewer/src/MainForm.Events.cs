@@ -25,14 +25,14 @@ namespace CPRcardViewer
             var labeldown4 = new ChartAxisItem("       120");
             var labeldown5 = new ChartAxisItem("       140");
             // The blank sixth label gives the X axis six slots, one for each of the six bars.
-            var interval = new ChartAxisItem(" ");
+            var labeldown6 = new ChartAxisItem(" ");
 
             RateChart.PlotArea.XAxis.Items.Add(labeldown1);
             RateChart.PlotArea.XAxis.Items.Add(labeldown2);
             RateChart.PlotArea.XAxis.Items.Add(labeldown3);
             RateChart.PlotArea.XAxis.Items.Add(labeldown4);
             RateChart.PlotArea.XAxis.Items.Add(labeldown5);
-            RateChart.PlotArea.XAxis.Items.Add(interval);
+            RateChart.PlotArea.XAxis.Items.Add(labeldown6);
 
             // With a fixed 0–120 scale in steps of 20, bar heights stay comparable between cards
             // instead of rescaling to each card's data.
@@ -47,8 +47,8 @@ namespace CPRcardViewer
             RateChart.Series.Add(new ChartSeries());
             // SetValues creates the six series items that every later Items[i] index depends on.
             // The starting numbers only size that list and are overwritten with zero below.
-            var os = new[] { 5.0, 35.0, 25.0, 35.0, 0.0, 0.0 };
-            RateChart.Series[0].SetValues(os);
+            var values = new[] { 5.0, 35.0, 25.0, 35.0, 0.0, 0.0 };
+            RateChart.Series[0].SetValues(values);
             RateChart.Series[0].Appearance.Border.Visible = false;
             RateChart.Series[0].Items[0].Appearance.FillStyle.FillSettings.ImageAlign = Telerik.Charting.Styles.ImageAlignModes.TopRight;
             RateChart.Series[0].Items[0].Appearance.FillStyle.FillSettings.ImageDrawMode = Telerik.Charting.Styles.ImageDrawMode.Normal;
@@ -353,9 +353,7 @@ namespace CPRcardViewer
         /// <param name="e"></param>
         private void PrintMe(object o, PrintPageEventArgs e)
         {
-            int x, y, width, height;
-            x = SystemInformation.WorkingArea.X;
-            y = SystemInformation.WorkingArea.Y;
+            int width, height;
             width = this.Width;
             height = this.Height;
             // Fit the form to the printable margins while keeping its aspect ratio by scaling
@@ -373,9 +371,6 @@ namespace CPRcardViewer
                 width = this.Width * e.MarginBounds.Height / this.Height;
 
             }
-            // work out the middle of the bitmap <- from copy code
-            var minimagewidth = new Bitmap(width, height);
-            // work out the middle of the form 
 
             Rectangle drawRect = new Rectangle(100, 40, width, height);
             var graph = e.Graphics;
@@ -386,7 +381,6 @@ namespace CPRcardViewer
             // The rectangle starts at 100,40 with the fitted size, so 900×630 stays 900×630.
             // DrawImage scales the captured bitmap to fill it with the quality set above.
             e.Graphics.DrawImage(formImage, drawRect);
-            minimagewidth.Dispose();
 
 
         }

@@ -53,39 +53,39 @@ namespace CPRcardViewer
             FlowPie.ChartTitle.TextBlock.Text = "Hands on Time: " + eps.getFlowTime() + " %";
             // The two pie slices always add up to 100. For example, a hands-on value of 80 gives
             // slices of 80 and 20.
-            FlowPie.Series[0].Items[0].YValue = (double) eps.getFlowTimeVal();
-            FlowPie.Series[0].Items[1].YValue = (double) (100 - eps.getFlowTimeVal());
+            FlowPie.Series[0].Items[0].YValue = eps.getFlowTimeVal();
+            FlowPie.Series[0].Items[1].YValue = 100 - eps.getFlowTimeVal();
             FlowPie.Refresh();
 
             // Depth Chart
-            DepthChart.Series[0].Items[0].YValue = (double) eps.DepthBins[0,0];
+            DepthChart.Series[0].Items[0].YValue = eps.DepthBins[0,0];
             // The label text is set separately from the bar height, so both must be updated
             // whenever the bin data changes.
             DepthChart.Series[0].Items[0].Label.TextBlock.Text = eps.DepthBins[0,0].ToString();
-            DepthChart.Series[0].Items[1].YValue = (double) eps.DepthBins[1, 0];
+            DepthChart.Series[0].Items[1].YValue = eps.DepthBins[1, 0];
             DepthChart.Series[0].Items[1].Label.TextBlock.Text = eps.DepthBins[1, 0].ToString();
-            DepthChart.Series[0].Items[2].YValue = (double) eps.DepthBins[2, 0];
+            DepthChart.Series[0].Items[2].YValue = eps.DepthBins[2, 0];
             DepthChart.Series[0].Items[2].Label.TextBlock.Text = eps.DepthBins[2, 0].ToString();
-            DepthChart.Series[0].Items[3].YValue = (double) eps.DepthBins[3, 0];
+            DepthChart.Series[0].Items[3].YValue = eps.DepthBins[3, 0];
             DepthChart.Series[0].Items[3].Label.TextBlock.Text = eps.DepthBins[3, 0].ToString();
-            DepthChart.Series[0].Items[4].YValue = (double) eps.DepthBins[4, 0];
+            DepthChart.Series[0].Items[4].YValue = eps.DepthBins[4, 0];
             DepthChart.Series[0].Items[4].Label.TextBlock.Text = eps.DepthBins[4, 0].ToString();
-            DepthChart.Series[0].Items[5].YValue = (double) eps.DepthBins[5, 0];
+            DepthChart.Series[0].Items[5].YValue = eps.DepthBins[5, 0];
             DepthChart.Series[0].Items[5].Label.TextBlock.Text = eps.DepthBins[5, 0].ToString();
             DepthChart.Refresh();
 
             // Rate Chart
-            RateChart.Series[0].Items[0].YValue = (double) eps.RateBins[0, 0];
+            RateChart.Series[0].Items[0].YValue = eps.RateBins[0, 0];
             RateChart.Series[0].Items[0].Label.TextBlock.Text = eps.RateBins[0, 0].ToString();
-            RateChart.Series[0].Items[1].YValue = (double) eps.RateBins[1, 0];
+            RateChart.Series[0].Items[1].YValue = eps.RateBins[1, 0];
             RateChart.Series[0].Items[1].Label.TextBlock.Text = eps.RateBins[1, 0].ToString();
-            RateChart.Series[0].Items[2].YValue = (double) eps.RateBins[2, 0];
+            RateChart.Series[0].Items[2].YValue = eps.RateBins[2, 0];
             RateChart.Series[0].Items[2].Label.TextBlock.Text = eps.RateBins[2, 0].ToString();
-            RateChart.Series[0].Items[3].YValue = (double) eps.RateBins[3, 0];
+            RateChart.Series[0].Items[3].YValue = eps.RateBins[3, 0];
             RateChart.Series[0].Items[3].Label.TextBlock.Text = eps.RateBins[3, 0].ToString();
-            RateChart.Series[0].Items[4].YValue = (double) eps.RateBins[4, 0];
+            RateChart.Series[0].Items[4].YValue = eps.RateBins[4, 0];
             RateChart.Series[0].Items[4].Label.TextBlock.Text = eps.RateBins[4, 0].ToString();
-            RateChart.Series[0].Items[5].YValue = (double) eps.RateBins[5, 0];
+            RateChart.Series[0].Items[5].YValue = eps.RateBins[5, 0];
             RateChart.Series[0].Items[5].Label.TextBlock.Text = eps.RateBins[5, 0].ToString();
             // The adequate-rate figure is taken from rate bin 3 alone. It is stored on eps and
             // then read back for display.
@@ -118,7 +118,7 @@ namespace CPRcardViewer
             }
             else
             {
-                PauseChart.Series[0].Items[0].YValue = (double)eps.PauseBins[0, 1];
+                PauseChart.Series[0].Items[0].YValue = eps.PauseBins[0, 1];
             }
 
 
@@ -140,7 +140,7 @@ namespace CPRcardViewer
             }
             else
             {
-                PauseChart.Series[0].Items[1].YValue = (double)eps.PauseBins[1, 1];
+                PauseChart.Series[0].Items[1].YValue = eps.PauseBins[1, 1];
             }
 
 
@@ -162,7 +162,7 @@ namespace CPRcardViewer
             }
             else
             {
-                PauseChart.Series[0].Items[2].YValue = (double)eps.PauseBins[2, 1];
+                PauseChart.Series[0].Items[2].YValue = eps.PauseBins[2, 1];
             }
 
 
@@ -184,7 +184,7 @@ namespace CPRcardViewer
             }
             else
             {
-                PauseChart.Series[0].Items[3].YValue = (double)eps.PauseBins[3, 1];
+                PauseChart.Series[0].Items[3].YValue = eps.PauseBins[3, 1];
             }
 
             if (eps.PauseBins[4, 1] > 36)
@@ -205,7 +205,7 @@ namespace CPRcardViewer
             }
             else
             {
-                PauseChart.Series[0].Items[4].YValue = (double)eps.PauseBins[4, 1];
+                PauseChart.Series[0].Items[4].YValue = eps.PauseBins[4, 1];
             }
 
             if (eps.PauseBins[5, 1] > 36)
@@ -226,7 +226,7 @@ namespace CPRcardViewer
             }
             else
             {
-                PauseChart.Series[0].Items[5].YValue = (double)eps.PauseBins[5, 1];
+                PauseChart.Series[0].Items[5].YValue = eps.PauseBins[5, 1];
             }
 
             // Labels are written from the raw bin values, so a capped bar still shows its real
