@@ -18,6 +18,20 @@ namespace CPRcardViewer.Tests
         public static readonly byte[] DepthBins = { 5, 10, 20, 30, 25, 10 };
         public static readonly byte[] RateBins = { 5, 10, 20, 50, 10, 5 };
         public static readonly byte[] PauseBins = { 70, 16, 8, 4, 2, 0 };
+        private static readonly System.Collections.Generic.List<UsbReader> Readers = new System.Collections.Generic.List<UsbReader>();
+
+        /// <summary>
+        /// Mono aborts the read threads when the tests end; one aborted in a reader call would show
+        /// the no-reader message then. Paused, they are aborted outside those calls.
+        /// </summary>
+        static Harness()
+        {
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                Readers.ForEach(r => r.PausePolling());
+                Thread.Sleep(200);
+            };
+        }
 
         /// <summary>An episode: 2026-03-14 09:30:00, 725 s, 1250 compressions, 50 cycles, depth 52, rate 108, hands on 80 %.</summary>
         public static byte[] Episode()
@@ -66,6 +80,7 @@ namespace CPRcardViewer.Tests
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Environment.SetEnvironmentVariable("OBID_USB_READER", readerFolder);
             MainForm form = new MainForm();
+            Readers.Add(Get<UsbReader>(form, "reader"));
             form.Show();
             return form;
         }
