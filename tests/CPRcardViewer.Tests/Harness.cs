@@ -123,11 +123,6 @@ namespace CPRcardViewer.Tests
             return Get<Control>(form, field).Text;
         }
 
-        public static void Invoke(MainForm form, string method)
-        {
-            typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         /// <summary>Clicks Write Data to File and answers the save dialog with the file name.</summary>
         public static void WriteData(MainForm form, string fileName)
         {
